@@ -77,10 +77,6 @@ public class Scene {
 		else Console.WriteLine("commands: star N, pause, resume, close rate, close share, banner, hide banner, ad, gui");
 	}
 
-	/// <summary>
-	/// Stars filled (*) or empty (-) and whether they are locked, HasRatedGame, which popups are up,
-	/// GamePlay's popup flag and the interstitials loaded.
-	/// </summary>
 	public string Status(){
 		List<GameObject> stars = Enumerable.Range(0, ratePopup.StarContainer.childCount).Select(i => ratePopup.StarContainer.GetChild(i).gameObject).ToList();
 		return "stars " + string.Concat(stars.Select(s => s.GetComponent<Image>().sprite == ratePopup.FilledStarSprite ? "*" : "-"))

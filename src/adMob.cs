@@ -30,9 +30,13 @@ public class adMob : MonoBehaviour {
 		}
 		DontDestroyOnLoad (gameObject);
 
+		if (Application.platform == RuntimePlatform.IPhonePlayer) {
+			bannerId = bannerAdUnitIdiOS;
+			interstitialId = staticInterstitialIdiOS;
+		} else {
 			bannerId = bannerAdUnitIdAndroid;
 			interstitialId = staticInterstitialIdAndroid;
-		
+		}
 	}
 
 	void Start () {
@@ -69,11 +73,10 @@ public class adMob : MonoBehaviour {
                 print("on ad closed");
 					
 				onAdClose();
-				// A new interstitial is requested after each close so the next show can find one
-				// ready.
-				admob.Admob.Instance().loadInterstitial();
-					
 			}
+			// A new interstitial is requested after each close so the next show can find one
+			// ready.
+			admob.Admob.Instance().loadInterstitial();
 			
 		}else if(eventName == admob.AdmobEvent.onAdLoaded){
             print("on ad loaded event!");

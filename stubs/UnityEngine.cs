@@ -87,7 +87,11 @@ namespace UnityEngine {
 	public struct Color {}
 	public class GUILayoutOption {}
 
+	public enum RuntimePlatform { Android, IPhonePlayer }
+
 	public static class Application {
+		public static RuntimePlatform platform;
+
 		public static void OpenURL(string url){
 			Console.WriteLine("OpenURL " + url);
 		}

@@ -3,9 +3,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// The ad manager, the ad plugin and PlayerPrefs are static: each test starts them afresh.
-/// </summary>
 public class SceneTests {
 	private Scene scene = new Scene();
 	private StringWriter output = new StringWriter();
@@ -14,6 +11,7 @@ public class SceneTests {
 	public SceneTests(){
 		adMob.instance = null;
 		admob.Admob.Reset();
+		Application.platform = RuntimePlatform.Android;
 		PlayerPrefs.SetInt("HasRatedGame", 0);
 		Console.SetOut(output);
 		scene.ads.onAdClose += () => adsClosed++;
@@ -56,6 +54,15 @@ public class SceneTests {
 		scene.Load();
 		Assert.Contains("initAdmob banner " + Constants.SmallBannerId + ", interstitial " + Constants.StaticInterstitialId, output.ToString());
 		Assert.Equal(1, scene.ads.numberOfInterstitialsLoaded);
+	}
+
+	[Fact]
+	public void AdManagerHandsOnTheIosIdsOnIos(){
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		scene.ads.bannerAdUnitIdiOS = "iOS banner";
+		scene.ads.staticInterstitialIdiOS = "iOS interstitial";
+		scene.Load();
+		Assert.Contains("initAdmob banner iOS banner, interstitial iOS interstitial", output.ToString());
 	}
 
 	[Fact]
