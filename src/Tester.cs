@@ -12,13 +12,13 @@ public class Tester : MonoBehaviour{
 	}
 	
 	private void OnGUI(){
-		if (GUILayout.Button("Test json", new GUILayoutOption[0]))
+		if (GUILayout.Button("Test json"))
 		{
 		}
 		// The status label is drawn only once a non-empty status exists.
-		if (!string.IsNullOrEmpty(this._status))
+		if (!string.IsNullOrEmpty(_status))
 		{
-			GUILayout.Label(this._status, new GUILayoutOption[0]);
+			GUILayout.Label(_status);
 		}
 	}
 }

@@ -85,7 +85,6 @@ namespace UnityEngine {
 	public class Sprite : Object {}
 	public class Texture2D : Object {}
 	public struct Color {}
-	public class GUILayoutOption {}
 
 	public enum RuntimePlatform { Android, IPhonePlayer }
 
@@ -111,12 +110,12 @@ namespace UnityEngine {
 
 	// Prints each control drawn; nothing is clicked.
 	public static class GUILayout {
-		public static bool Button(string text, params GUILayoutOption[] options){
+		public static bool Button(string text){
 			Console.WriteLine("Button " + text);
 			return false;
 		}
 
-		public static void Label(string text, params GUILayoutOption[] options){
+		public static void Label(string text){
 			Console.WriteLine("Label " + text);
 		}
 	}
