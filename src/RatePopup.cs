@@ -25,7 +25,7 @@ public class RatePopup : MonoBehaviour {
 				StarContainer.GetChild(i).GetComponent<Image>().sprite = FilledStarSprite;
 			}
 		}
-		Application.OpenURL("https://play.google.com/store/apps/details?id=com.obderex.amazeballs");
+		Application.OpenURL(Constants.PlayStoreURL);
 	}
 
     void OnApplicationPause (bool pause){
